@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIGameButton : MonoBehaviour
+{
+	public enum GameButtonFunction
+	{
+		Pause
+	}
+
+	public GameButtonFunction function;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIGameLogic : MonoBehaviour
+{
+	public BackButtonGame backButton;
+
+	private void Awake()
+	{
+		Manager.Instance.guiGameLogic = this;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIMenuButton : MonoBehaviour
+{
+	public enum MenuButtonFunction
+	{
+		ShowExit
+	}
+
+	public MenuButtonFunction function;
+}

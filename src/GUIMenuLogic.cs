@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIMenuLogic : MonoBehaviour
+{
+	public BackButtonMenu backButton;
+
+	private void Awake()
+	{
+		Manager.Instance.guiMenuLogic = this;
+	}
+}

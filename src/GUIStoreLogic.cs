@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIStoreLogic : MonoBehaviour
+{
+	public BackButtonStore backButton;
+
+	private void Awake()
+	{
+		Manager.Instance.guiStoreLogic = this;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIWorkshopButton : MonoBehaviour
+{
+	public enum WorkshopButtonFunction
+	{
+		BackToDrivingConfirmation
+	}
+
+	public WorkshopButtonFunction function;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GUIWorkshopLogic : MonoBehaviour
+{
+	public BackButtonWorkshop backButton;
+
+	private void Awake()
+	{
+		Manager.Instance.guiWorkshopLogic = this;
+	}
+}

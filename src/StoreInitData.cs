@@ -1,0 +1,4 @@
+public class StoreInitData
+{
+	public bool storeFromCarPacks;
+}
