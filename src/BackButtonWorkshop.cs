@@ -4,10 +4,6 @@ public class BackButtonWorkshop : MonoBehaviour
 {
 	public GUIWorkshopButton backButton;
 	
-	public BackButtonWorkshop()
-	{															
-	}
-	
 	public GUIWorkshopButton.WorkshopButtonFunction function
 	{
 		get
