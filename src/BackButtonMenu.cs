@@ -40,9 +40,9 @@ public class BackButtonMenu : MonoBehaviour
         // exists.
         if (Input.GetKeyDown(KeyCode.Escape) && Manager.Instance.guiStoreLogic == null) 
         {
-            AndroidJavaObject jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");  
-            AndroidJavaObject MainUtilsClass = new AndroidJavaClass("com.fcdd.fbd5.MainUtils");  
-            MainUtilsClass.CallStatic("BackPressed", jc);    
+            AndroidJavaObject activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");  
+            AndroidJavaObject mainUtils = new AndroidJavaClass("com.fcdd.fbd5.MainUtils");  
+            mainUtils.CallStatic("BackPressed", activity);    
         }
 	}
 }

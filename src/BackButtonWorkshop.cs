@@ -36,10 +36,10 @@ public class BackButtonWorkshop : MonoBehaviour
 		// exists.
 		if (Input.GetKeyDown(KeyCode.Escape) && Manager.Instance.guiStoreLogic == null)
 		{			
-			AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject activity = up.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaClass promoUp = new AndroidJavaClass("com.fcdd.fbd5.MainUtils");
-            promoUp.CallStatic("BackPressed", activity);
+			AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaClass mainUtils = new AndroidJavaClass("com.fcdd.fbd5.MainUtils");
+            mainUtils.CallStatic("BackPressed", activity);
 		}
 	}
 }
