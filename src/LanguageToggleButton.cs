@@ -40,13 +40,13 @@ public class LanguageToggleButton : MonoBehaviour {
 		
 		Color c = button.defaultColor;
 		
-		c .a = selected ? 1 : 0.3f;
+		c.a = selected ? 1 : 0.3f;
 		
 		button.defaultColor = c;
 	}
 	
 	private void UpdateLanguagesSprites() {
 		
-		Manager.Instance.allLanguages.ForEach (language => language.UpdateSprite ());
+		Manager.Instance.allLanguages.ForEach (toggle => toggle.UpdateSprite ());
 	}
 }
